@@ -70,8 +70,7 @@ public class Analytics : MonoBehaviour
 	public void LogEvent(string title, string option, string comment) {
 		Dictionary<string, string> logValue = new Dictionary<string, string> ();
 		logValue.Add (option, comment);
-		// Concatenating the dictionary logs its type name, not its entries.
-		Debug.Log ("Flurry Analytics - Screen --> " + title + logValue);
+		Debug.Log ("Flurry Analytics - Screen --> " + title + " " + string.Join (", ", logValue));
 		FlurryAnalytics.logEvent (title, logValue);
 	}
 }
