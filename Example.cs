@@ -1,4 +1,3 @@
-// The start: plays the engine's part for the two scripts.
 using UnityEngine;
 
 var ads = new AdsetusManager();

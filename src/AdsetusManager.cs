@@ -4,6 +4,7 @@ using System.Collections;
 public class AdsetusManager : MonoBehaviour 
 {
 	public string _adsetKey = "YOUR_ADSETUS_KEY";
+	public static AdsetusManager instance;
 	
 	[SerializeField]
 	private float _Delay = 30.0f;
@@ -13,6 +14,8 @@ public class AdsetusManager : MonoBehaviour
 	
 	private void Awake()
 	{
+		if (instance) { DestroyImmediate(gameObject); return; }
+		instance = this;
 		DontDestroyOnLoad(this);
 		Adsetus.Init(_adsetKey);
 	}

@@ -27,7 +27,7 @@ namespace UnityEngine
 
 		public void SendMessage(string name)
 		{
-			if (this) GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
+			if (this) GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
 		}
 
 		internal void Resume()
@@ -56,8 +56,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static readonly System.Random random = new();
-		public static float Range(float min, float max) => min + (float)random.NextDouble() * (max - min);
+		public static float Range(float min, float max) => min + (float)System.Random.Shared.NextDouble() * (max - min);
 	}
 
 	public static class Debug

@@ -9,6 +9,7 @@ public class Tests
 	{
 		var output = new StringWriter();
 		Console.SetOut(output);
+		AdsetusManager.instance = null;
 		play();
 		return output.ToString();
 	}
@@ -17,7 +18,7 @@ public class Tests
 	public void AdsRepeatAfterTheirDelay()
 	{
 		var ads = new AdsetusManager { _adsetKey = "timed" };
-		Assert.Equal(2, Output(() => Engine.Play(64.1f, ads)).Split("Adsetus ad timed").Length - 1);
+		Assert.Equal(2, Output(() => Engine.Play(64.1f, ads, new AdsetusManager())).Split("Adsetus ad timed").Length - 1);
 	}
 
 	[Fact]
