@@ -14,7 +14,11 @@ public class AdsetusManager : MonoBehaviour
 	
 	private void Awake()
 	{
-		if (instance) { DestroyImmediate(gameObject); return; }
+		if (instance)
+		{
+			DestroyImmediate(gameObject);
+			return;
+		}
 		instance = this;
 		DontDestroyOnLoad(this);
 		Adsetus.Init(_adsetKey);
