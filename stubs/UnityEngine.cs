@@ -56,7 +56,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		public static float Range(float min, float max) => min + (float)System.Random.Shared.NextDouble() * (max - min);
+		public static float Range(float min, float max) => min + System.Random.Shared.NextSingle() * (max - min);
 	}
 
 	public static class Debug
