@@ -26,7 +26,7 @@ public class AdsetusManager : MonoBehaviour
 	
 	private void Start()
 	{
-		StartCoroutine(Shower());	
+		StartCoroutine(ShowAds());	
 	}
 	
 	private void PlayButton()
@@ -34,13 +34,13 @@ public class AdsetusManager : MonoBehaviour
 		Adsetus.ShowAd();	
 	}
 	
-	private IEnumerator Shower()
+	private IEnumerator ShowAds()
 	{
 		// Waits _Delay plus a random offset in [-_RandomError, _RandomError]; with defaults, 28 to
 		// 32 seconds.
 		yield return new WaitForSeconds(_Delay + Random.Range(-_RandomError,_RandomError));
 		Adsetus.ShowAd();
 		// Restarts itself so ads repeat for the object's lifetime.
-		StartCoroutine(Shower());
+		StartCoroutine(ShowAds());
 	}
 }
